@@ -32,6 +32,10 @@ public class O_M_NewPlayer : MonoBehaviour {
 		}
 
 		
+		// namePermit is worked out before O_Clicked, so OK is checked against this frame's name.
+		namePermit = false;
+		if (newName.Length > 0)  namePermit = true;
+		
 		// Enter or Return counts as a click on OK, even while the mouse is over something else.
 		if ( (Input.GetKeyDown(KeyCode.KeypadEnter)) || (Input.GetKeyDown(KeyCode.Return)) ) {
 			clickedName = bOkName;
@@ -43,11 +47,6 @@ public class O_M_NewPlayer : MonoBehaviour {
 		
 		
 		
-		
-		// namePermit is worked out after O_Clicked, so OK is checked against the value from the
-		// previous frame.
-		namePermit = false;
-		if (newName.Length > 0)  namePermit = true;
 		
 		switch (namePermit) {
 			case true : 
