@@ -219,16 +219,14 @@ public class MenuTests {
 	public void MenuClicksThatAskTheNativeSideOrSetFlags() {
 		Load(amazon);
 		Pass();
-		Click("bRateItNow");
-		Load(amazon);
-		Pass();
 		Click("biSplash");
 		Click("bFreeGames");
-		Click("bHelp");
-		Assert.True(O_Menu.findMenuObClonesVar);
+		Click("bRateItNow");
 		Load(elvinex);
 		Pass();
 		Click("bElvinexGames");
+		Click("bHelp");
+		Assert.True(O_Menu.findMenuObClonesVar);
 		string said = output.ToString();
 		foreach (string line in new[] { "analytics event 3", "splash screen", "free games page", "open URL: http://www.studio-site.example/" })
 			Assert.Contains(line, said);
@@ -246,7 +244,7 @@ public class MenuTests {
 	}
 
 	[Fact]
-	public void MenuTakesNoClicksUnderAnOverlayAndDoesBackAtLevelOne() {
+	public void MenuTakesNoClicksUnderAnOverlayAndTakesThemAgainAtLevelOne() {
 		Load(lorvoza);
 		Click("bOptions");
 		Assert.Equal(3, O_Menu.menuLevel);
