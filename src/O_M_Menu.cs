@@ -428,6 +428,7 @@ public class O_M_Menu : MonoBehaviour {
 		bOptions.GetComponent("BoxCollider").collider.enabled = en;
 		bHelp.GetComponent("BoxCollider").collider.enabled = en;
 		bAchievements.GetComponent("BoxCollider").collider.enabled = en;
+		bStump.GetComponent("BoxCollider").collider.enabled = en;
 		switch (O_Menu.ourPlatform) {
 		
 		case O_Menu.skuAmazonFire :
@@ -435,7 +436,6 @@ public class O_M_Menu : MonoBehaviour {
 			bRateItNow.GetComponent("BoxCollider").collider.enabled = en;
 			biSplash.GetComponent("BoxCollider").collider.enabled = en;	
 			bBuyNow.GetComponent("BoxCollider").collider.enabled = en;	
-			bStump.GetComponent("BoxCollider").collider.enabled = en;	
 			bFreeGames.GetComponent("BoxCollider").collider.enabled = en;	
 			break;
 			

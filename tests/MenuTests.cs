@@ -251,6 +251,7 @@ public class MenuTests {
 		Pass();
 		Click("bMoreGames");
 		Click("bOptions");
+		Click("bStump");
 		Assert.Equal(24, O_Menu.menuLevel);
 		Click("bClose");
 		Wait(40);
