@@ -204,18 +204,14 @@ public class O_M_Menu : MonoBehaviour {
 	/// button moves about ±0.045 units.
 	/// </summary>
 	void FX() {
-		float roll = 0f;
-		
-		
-		int v = O_Menu.menuLevel;
-		if (v == 1) {  // only in main menu 
+		if (O_Menu.menuLevel == 1) {  // only in main menu 
 			speedBuyNowD = 1f;			
 		} else speedBuyNowD = 0.1f;	// to zero the effect
 		
 		speedBuyNow = Utilites.CurveValue3(speedBuyNow,speedBuyNowD,1f);
 		// The sparks use the same roll as the button so they stay lined up with it. Their base Y
 		// sits 0.116 lower and their Z 1 deeper.
-		roll = speedBuyNow*Mathf.Sin(Time.time*5f)/22f;
+		float roll = speedBuyNow*Mathf.Sin(Time.time*5f)/22f;
 		
 		bBuyNow.transform.localPosition = new Vector3(0.258f, -2.284f + roll, 0f);
 		buyNowSparks.transform.localPosition = new Vector3(0.258f, -2.4f + roll, 1f);
