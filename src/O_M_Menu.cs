@@ -599,8 +599,8 @@ public class O_M_Menu : MonoBehaviour {
 		
 		buyNowSparks = this.gameObject.transform.Find( "buyNowSparks").gameObject;
 		arcadeLock = this.gameObject.transform.Find( menuChildName+"arcadeLock").gameObject;
-		textArcadeTipsTr = this.gameObject.transform.Find("textArcadeTips").gameObject.transform;
-		tableTipsTr = this.gameObject.transform.Find(menuChildName+"borderTips").gameObject.transform;		
+		textArcadeTipsTr = this.gameObject.transform.Find("textArcadeTips");
+		tableTipsTr = this.gameObject.transform.Find(menuChildName+"borderTips");		
 		playerNameM =  this.gameObject.transform.Find("playerName").gameObject;
 		
 		
